@@ -6,8 +6,7 @@ using System.IO;
 using System.Management;
 using System.Text;
 using System.Windows.Forms;
-using MySql.Data;
-using MySql.Data.MySqlClient;
+using MySqlConnector;
 using System.Net;
 
 namespace streamrahmenmaker
@@ -85,12 +84,12 @@ namespace streamrahmenmaker
         private void MainWindow_Load(object sender, EventArgs e)
         {
 
-            db_host = pup("");
+            db_host = Properties.Settings.Default.db_host;
             db_username = pup("ENCODED_DB_USERNAME");
             db_port = pup("45.7");
             db_userpw = pup("ENCODED_DB_PASSWORD");
-            db_name = pup("");
-            tabelle = pup("");
+            db_name = Properties.Settings.Default.db_name;
+            tabelle = Properties.Settings.Default.tabelle;
             start();
         }
 
@@ -801,7 +800,7 @@ namespace streamrahmenmaker
                 try
                 {
                     internetclient.DownloadStringCompleted += internetclient_DownloadStringCompleted;
-                    internetclient.DownloadStringAsync(new Uri("http://programmdownloads.vendor.example/Streamrahmenmaker/version.txt"));
+                    internetclient.DownloadStringAsync(new Uri(Properties.Settings.Default.version_url));
                 }
                 catch { }
             }
@@ -1039,7 +1038,7 @@ namespace streamrahmenmaker
             System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
             try
             {
-                ping.Send("www.google.de");
+                ping.Send(Properties.Settings.Default.ping_host);
                 return true;
             }
             catch { return false; }
@@ -1204,10 +1203,11 @@ namespace streamrahmenmaker
 
             try
             {
-                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("https://www.vendor.example/ip.php");
+                System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(Properties.Settings.Default.ip_url);
                 System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse();
                 System.IO.StreamReader sr = new System.IO.StreamReader(resp.GetResponseStream());
                 ip = sr.ReadToEnd();
+                sr.Close();
 
             }
             catch (Exception fehler)
@@ -1511,17 +1511,17 @@ namespace streamrahmenmaker
                     }
                     if (pfad == "") return;
 
-                    if (!Directory.Exists(pfad + "\\cms-ordner"))
+                    if (!Directory.Exists(pfad + "/cms-ordner"))
                     {
-                        Directory.CreateDirectory(pfad + "\\cms-ordner");
+                        Directory.CreateDirectory(pfad + "/cms-ordner");
                     }
 
-                    if (!Directory.Exists(pfad + "\\cms-ordner\\streamrahmen"))
+                    if (!Directory.Exists(pfad + "/cms-ordner/streamrahmen"))
                     {
-                        Directory.CreateDirectory(pfad + "\\cms-ordner\\streamrahmen");
+                        Directory.CreateDirectory(pfad + "/cms-ordner/streamrahmen");
                     }
-                    pfad_cms = pfad + "\\cms-ordner";
-                    pfad_cms_streamrahmen = pfad + "\\cms-ordner\\streamrahmen";
+                    pfad_cms = pfad + "/cms-ordner";
+                    pfad_cms_streamrahmen = pfad + "/cms-ordner/streamrahmen";
 
 
 
@@ -1545,10 +1545,10 @@ namespace streamrahmenmaker
                         Graphics g_header = Graphics.FromImage(header_bm1_über_logo);
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
-                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "\\header.png");
+                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/header.png");
                     }
                     else
-                        bm1.Save(pfad_cms_streamrahmen + "\\header.png");
+                        bm1.Save(pfad_cms_streamrahmen + "/header.png");
                     //Seite links
                     r1.X = 0;
                     r1.Y = hoehe_oben - 1;
@@ -1564,10 +1564,10 @@ namespace streamrahmenmaker
                         Graphics g_header = Graphics.FromImage(header_bm1_über_logo);
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
-                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "\\seite_l.png");
+                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/seite_l.png");
                     }
                     else
-                        bm1.Save(pfad_cms_streamrahmen + "\\seite_l.png");
+                        bm1.Save(pfad_cms_streamrahmen + "/seite_l.png");
 
                     // Rahmenteil rahmengröße zu 800x600, linken rand  bis zur linken kante des wallpapers, gleiches für rechts
                     r1.X = breite_vorne + 800;
@@ -1585,10 +1585,10 @@ namespace streamrahmenmaker
                         Graphics g_header = Graphics.FromImage(header_bm1_über_logo);
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
-                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "\\seite_r.png");
+                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/seite_r.png");
                     }
                     else
-                        bm1.Save(pfad_cms_streamrahmen + "\\seite_r.png");
+                        bm1.Save(pfad_cms_streamrahmen + "/seite_r.png");
 
                     r1.X = 0;
                     r1.Y = hoehe_oben + 599;
@@ -1604,17 +1604,17 @@ namespace streamrahmenmaker
                         Graphics g_header = Graphics.FromImage(header_bm1_über_logo);
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
-                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "\\footer.png");
+                        header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/footer.png");
                     }
                     else
-                        bm1.Save(pfad_cms_streamrahmen + "\\footer.png");
+                        bm1.Save(pfad_cms_streamrahmen + "/footer.png");
 
                     //Hintergrundgrafik abspeichern
                     if (hintergrundbild != "")
                     {
                         Bitmap background = new Bitmap(hintergrundbild);
 
-                        background.Save(pfad_cms_streamrahmen + "\\background.png");
+                        background.Save(pfad_cms_streamrahmen + "/background.png");
                     }
 
                     seitennamen = "";
@@ -1672,7 +1672,7 @@ namespace streamrahmenmaker
                               pb  = (PictureBox)item;
 
 
-                                pb.BackgroundImage.Save(pfad_cms_streamrahmen + "\\bild_" + nummer + ".png");
+                                pb.BackgroundImage.Save(pfad_cms_streamrahmen + "/bild_" + nummer + ".png");
 
                                 htmlcode.Add("<div style=\"position:absolute;top:" + item.Top + "px; margin-left:" + item.Left + "px; height:" + item.Height + "px; width:" + item.Width + "px;\">");
                                 htmlcode.Add("<img style=\"vertical-align:top;\" src=\"streamrahmen\\bild_" + nummer + ".png\" alt=\"\" border=\"0\" height=\""+pb.Height+"\" width=\""+pb.Width+"\">");
@@ -1750,7 +1750,7 @@ namespace streamrahmenmaker
                                 }
 
 
-                                pb.BackgroundImage.Save(pfad_cms_streamrahmen + "\\button_" + nummer + ".png");
+                                pb.BackgroundImage.Save(pfad_cms_streamrahmen + "/button_" + nummer + ".png");
 
                                 htmlcode.Add("<div style=\"position:absolute;top:" + item.Top + "px; margin-left:" + item.Left + "px; height:" + item.Height + "px; width:" + item.Width + "px;\">");
                                 string urle = url;
@@ -1772,7 +1772,7 @@ namespace streamrahmenmaker
                     htmlcode.Add("</center></div>");
                     htmlcode.Add("</body>");
                     htmlcode.Add("</html>");
-                    System.IO.File.WriteAllLines(pfad_cms + "\\flatcast-stream.php", htmlcode);
+                    System.IO.File.WriteAllLines(pfad_cms + "/flatcast-stream.php", htmlcode);
 
 
                     System.Diagnostics.Process.Start("explorer.exe", pfad_cms);
