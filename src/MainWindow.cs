@@ -289,6 +289,7 @@ namespace streamrahmenmaker
 
 
                 tb.ContextMenuStrip = contextMenuStrip1;
+                tb.ContextMenu = null;
 
 
                 this.Controls.Add(tb);

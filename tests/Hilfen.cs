@@ -113,6 +113,9 @@ namespace streamrahmenmaker.Tests
 
         public static object Rufe(object o, string methode, params object[] argumente) { return o.GetType().GetMethod(methode, Alle).Invoke(o, argumente); }
 
+        // Öffnet das Kontextmenü eines Elements, wie ein Rechtsklick es tut (WM_CONTEXTMENU).
+        public static void Rechtsklick(Control c) { Rufe(c, "WndProc", Message.Create(c.Handle, 0x007B, c.Handle, new IntPtr(-1))); }
+
         public static ToolStripMenuItem Menü(MainWindow w, string name) { return (ToolStripMenuItem)Feld(w, name); }
     }
 
@@ -153,8 +156,8 @@ namespace streamrahmenmaker.Tests
             fenster.Clear();
             Db.Wert("delete from lizenzen where pc_id=@id");
             Einstellungen.Reset();
-            if (Directory.Exists(ordner)) Directory.Delete(ordner, true);
             Directory.CreateDirectory(ordner);
+            File.Delete(stubLog);
             Environment.SetEnvironmentVariable("STUB_LOG", stubLog);
         }
 
