@@ -7,12 +7,6 @@ namespace streamrahmenmaker.Tests
 {
     public class BearbeitenTests
     {
-        static void Ziehe(MainWindow w, PictureBox pb, string datei)
-        {
-            DataObject daten = new DataObject(DataFormats.FileDrop, new[] { datei });
-            Privat.Rufe(w, "button_DragDrop", pb, new DragEventArgs(daten, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
-        }
-
         [Fact]
         public void Streamrahmen_laden_nimmt_ein_großes_Bild_und_lehnt_ein_kleines_ab()
         {
@@ -67,7 +61,7 @@ namespace streamrahmenmaker.Tests
                 Privat.Menü(w, "buttonHinzufügenToolStripMenuItem").PerformClick();
                 PictureBox button = (PictureBox)w.Controls["button_1"];
 
-                Ziehe(w, button, Programm.Bild("knopf.png", 120, 40, Color.Orange));
+                Programm.Ziehe(w, button, Programm.Bild("knopf.png", 120, 40, Color.Orange));
                 Assert.Equal(new Size(120, 40), button.Size);
                 Assert.Equal(Color.Orange.ToArgb(), ((Bitmap)button.BackgroundImage).GetPixel(1, 1).ToArgb());
 

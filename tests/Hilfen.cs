@@ -34,7 +34,7 @@ namespace streamrahmenmaker.Tests
             Exception fehler = null;
             ManualResetEventSlim fertig = new ManualResetEventSlim();
             arbeit.Add(() => { try { test(); } catch (Exception e) { fehler = e; } finally { fertig.Set(); } });
-            Assert.True(fertig.Wait(TimeSpan.FromMinutes(3)), "Zeitüberschreitung");
+            Assert.True(fertig.Wait(TimeSpan.FromSeconds(60)), "Zeitüberschreitung");
             if (fehler != null) ExceptionDispatchInfo.Capture(fehler).Throw();
         }
     }
@@ -46,6 +46,8 @@ namespace streamrahmenmaker.Tests
         readonly Queue<Tuple<string, Action<Form>>> antworten = new Queue<Tuple<string, Action<Form>>>();
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         public readonly List<string> gesehen = new List<string>();
+        Form wartend;
+        DateTime seit;
 
         public Dialoge()
         {
@@ -65,9 +67,12 @@ namespace streamrahmenmaker.Tests
             if (antworten.Count == 0) return;
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == antworten.Peek().Item1);
             if (form == null) return;
+            // Monos Dateidialog macht im Hintergrund Vorschaubilder; sofort geschlossen, warten er und der UI-Thread aufeinander.
+            if (form != wartend) { wartend = form; seit = DateTime.Now; }
+            if (form.GetType().Name == "DialogForm" && DateTime.Now - seit < TimeSpan.FromSeconds(1)) return;
             Action<Form> antwort = antworten.Dequeue().Item2;
             gesehen.Add(form.GetType().Name + "|" + form.Text + "|" + Privat.Feld(form, "msgbox_text", true) + string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text)));
-            antwort(form);
+            form.BeginInvoke(antwort, form); // nicht im Tick selbst: sonst tickt der Timer für Dialoge, die die Antwort öffnet, nicht mehr
         }
 
         // Wartet, bis jeder erwartete Dialog beantwortet ist.
@@ -176,6 +181,20 @@ namespace streamrahmenmaker.Tests
             NeuerPc();
             return Starte(new Dialoge().Und("Fehlermeldung", Dialoge.Ok).Und("MessageBoxForm", Dialoge.Ok)
                 .Und("DialogForm", rahmen == null ? (Action<Form>)Dialoge.Schließen : Dialoge.Datei(rahmen)));
+        }
+
+        // Zieht eine Bilddatei auf einen Button oder ein Bild.
+        public static void Ziehe(MainWindow w, PictureBox pb, string datei)
+        {
+            DataObject daten = new DataObject(DataFormats.FileDrop, new[] { datei });
+            Privat.Rufe(w, "button_DragDrop", pb, new DragEventArgs(daten, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        }
+
+        // Was die Stand-ins explorer.exe und xdg-open aufgerufen bekamen (sie laufen als eigener Prozess).
+        public static string StubAufrufe()
+        {
+            for (int i = 0; i < 100 && !File.Exists(stubLog); i++) Thread.Sleep(50);
+            return File.Exists(stubLog) ? File.ReadAllText(stubLog) : "";
         }
 
         // Ein Bild mit Rand in der Farbe rand und einem schwarzen Rechteck an (x, y).
