@@ -479,6 +479,7 @@ namespace streamrahmenmaker
                     }
                     catch
                     {
+                        System.Diagnostics.Process.Start("xdg-open", "\"" + saveFileDialog_bestellung.FileName + "\"");
                     }
                     ;
                 }

@@ -26,6 +26,7 @@ namespace streamrahmenmaker
             }
             catch
             {
+                System.Diagnostics.Process.Start("xdg-open", MainWindow.info_url);
             }
         }
     }
