@@ -113,7 +113,7 @@ namespace streamrahmenmaker.Tests
                 Bestelle(w, "Mustermann");
                 d = new Dialoge().Und("Kaufen", Dialoge.Schließen);
                 w.Close();
-                Assert.Empty(d.gesehen);
+                d.Keiner();
             });
         }
     }

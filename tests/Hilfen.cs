@@ -67,7 +67,8 @@ namespace streamrahmenmaker.Tests
             if (antworten.Count == 0) return;
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.GetType().Name == antworten.Peek().Item1);
             if (form == null) return;
-            // Monos Dateidialog macht im Hintergrund Vorschaubilder; sofort geschlossen, warten er und der UI-Thread aufeinander.
+            // Monos Dateidialog macht im Hintergrund Vorschaubilder der Bilder im Ordner; wer ihn dabei schließt,
+            // auf den warten er und der UI-Thread gegenseitig. Darum erst nach einer Sekunde antworten.
             if (form != wartend) { wartend = form; seit = DateTime.Now; }
             if (form.GetType().Name == "DialogForm" && DateTime.Now - seit < TimeSpan.FromSeconds(1)) return;
             Action<Form> antwort = antworten.Dequeue().Item2;
@@ -82,6 +83,14 @@ namespace streamrahmenmaker.Tests
             while (antworten.Count > 0 && DateTime.Now < ende) { Application.DoEvents(); Thread.Sleep(10); }
             timer.Dispose();
             Assert.True(antworten.Count == 0, "Nicht erschienen: " + string.Join(", ", antworten.Select(a => a.Item1)) + "; gesehen: " + string.Join(" / ", gesehen));
+        }
+
+        // Wartet eine Weile und prüft, dass keiner der erwarteten Dialoge erschien.
+        public void Keiner()
+        {
+            for (int i = 0; i < 100; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            timer.Dispose();
+            Assert.Empty(gesehen);
         }
 
         public static void Ok(Form f) { ((Button)f.AcceptButton).PerformClick(); }
@@ -170,6 +179,8 @@ namespace streamrahmenmaker.Tests
         {
             MainWindow w = new MainWindow();
             fenster.Add(w);
+            // Die Dateidialoge öffnen in einem leeren Ordner, ohne Vorschaubilder (siehe Dialoge.Tick).
+            ((FileDialog)Privat.Feld(w, "openFileDialog1")).InitialDirectory = Directory.CreateDirectory(Path.Combine(ordner, "leer")).FullName;
             w.Show();
             dialoge.Warte();
             return w;
@@ -197,10 +208,11 @@ namespace streamrahmenmaker.Tests
             return File.Exists(stubLog) ? File.ReadAllText(stubLog) : "";
         }
 
-        // Ein Bild mit Rand in der Farbe rand und einem schwarzen Rechteck an (x, y).
+        // Ein Bild mit Rand in der Farbe rand und einem schwarzen Rechteck an (x, y), im Ordner bilder,
+        // in den sonst nichts schreibt, solange ein Dateidialog ihn zeigt.
         public static string Bild(string name, int breite, int höhe, Color rand, int x = 0, int y = 0, int schwarzBreite = 0, int schwarzHöhe = 0)
         {
-            string pfad = Path.Combine(ordner, name);
+            string pfad = Path.Combine(Directory.CreateDirectory(Path.Combine(ordner, "bilder")).FullName, name);
             using (Bitmap bm = new Bitmap(breite, höhe))
             using (Graphics g = Graphics.FromImage(bm))
             {

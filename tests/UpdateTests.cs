@@ -43,9 +43,7 @@ namespace streamrahmenmaker.Tests
 
                 Programm.Einstellungen.Reset();
                 Programm.Starte(new Dialoge().Und("MessageBoxForm", Dialoge.Ok).Und("DialogForm", Dialoge.Schließen));
-                Dialoge danach = new Dialoge().Und("MessageBoxForm", Dialoge.Ok);
-                for (int i = 0; i < 100; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                Assert.Empty(danach.gesehen);
+                new Dialoge().Und("MessageBoxForm", Dialoge.Ok).Keiner();
             });
         }
     }
