@@ -79,7 +79,7 @@ namespace streamrahmenmaker.Tests
         }
 
         [Fact]
-        public void Laufschrift_Breite_Tempo_und_Löschen()
+        public void Laufschrift_Breite_Farbe_Größe_Tempo_und_Löschen()
         {
             Ui.Run(() =>
             {
@@ -95,6 +95,18 @@ namespace streamrahmenmaker.Tests
                     d.Warte();
                     Assert.Equal(300, laufschrift.Width);
                 }
+
+                ((ColorDialog)Privat.Feld(w, "colorDialog1")).Color = Color.Red;
+                ((FontDialog)Privat.Feld(w, "fontDialog1")).Font = new Font(FontFamily.GenericSansSerif, 20);
+                Dialoge farbeUndGröße = new Dialoge().Und("DialogForm", Dialoge.Ok).Und("DialogForm", Dialoge.Ok);
+                foreach (string eintrag in new[] { "farbeÄndernToolStripMenuItem", "textgrößeToolStripMenuItem" })
+                {
+                    Privat.Rechtsklick(laufschrift);
+                    Privat.Menü(w, eintrag).PerformClick();
+                }
+                farbeUndGröße.Warte();
+                Assert.Equal(Color.Red.ToArgb(), laufschrift.ForeColor.ToArgb());
+                Assert.Equal(20, laufschrift.Font.Size);
 
                 string[] tempi = { "tempoLangsamToolStripMenuItem", "tempoMittelToolStripMenuItem", "tempoSchnellToolStripMenuItem" };
                 foreach (string tempo in new[] { "tempoMittelToolStripMenuItem", "tempoSchnellToolStripMenuItem", "tempoLangsamToolStripMenuItem" })

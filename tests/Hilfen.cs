@@ -93,7 +93,7 @@ namespace streamrahmenmaker.Tests
             Assert.Empty(gesehen);
         }
 
-        public static void Ok(Form f) { ((Button)f.AcceptButton).PerformClick(); }
+        public static void Ok(Form f) { ((Button)f.AcceptButton ?? f.Controls.OfType<Button>().First(b => b.Text == "OK")).PerformClick(); }
 
         public static void Schließen(Form f) { f.Close(); }
 
