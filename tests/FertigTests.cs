@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -45,7 +46,7 @@ namespace streamrahmenmaker.Tests
                 Assert.Contains("Fertig !", d.gesehen[d.gesehen.Count - 1]);
                 string cms = ziel + "/cms-ordner";
                 Assert.Contains("explorer.exe " + cms, Programm.StubAufrufe());
-                var teile = new[] { Tuple("header", 1000, 99), Tuple("seite_l", 100, 600), Tuple("seite_r", 100, 600), Tuple("footer", 1000, 101) };
+                var teile = new[] { Tuple.Create("header", 1000, 99), Tuple.Create("seite_l", 100, 600), Tuple.Create("seite_r", 100, 600), Tuple.Create("footer", 1000, 101) };
                 foreach (var teil in teile)
                     using (Bitmap bm = new Bitmap(cms + "/streamrahmen/" + teil.Item1 + ".png"))
                     {
@@ -70,8 +71,6 @@ namespace streamrahmenmaker.Tests
                 Assert.Contains("src=\"streamrahmen/footer.png\" alt=\"\" height=\"101\" width=\"1000\"", seite);
             });
         }
-
-        static System.Tuple<string, int, int> Tuple(string name, int breite, int höhe) { return System.Tuple.Create(name, breite, höhe); }
 
         [Fact]
         public void Fertig_ohne_Rahmen_ohne_Bilder_oder_ohne_schwarzen_Bereich_schreibt_nichts()

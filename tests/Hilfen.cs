@@ -123,8 +123,6 @@ namespace streamrahmenmaker.Tests
             throw new MissingFieldException(name);
         }
 
-        public static void Setze(object o, string name, object wert) { o.GetType().GetField(name, Alle).SetValue(o, wert); }
-
         public static object Rufe(object o, string methode, params object[] argumente) { return o.GetType().GetMethod(methode, Alle).Invoke(o, argumente); }
 
         // Öffnet das Kontextmenü eines Elements, wie ein Rechtsklick es tut (WM_CONTEXTMENU).
