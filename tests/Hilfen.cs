@@ -167,7 +167,14 @@ namespace streamrahmenmaker.Tests
             foreach (Form f in fenster) f.Dispose();
             fenster.Clear();
             Db.Wert("delete from lizenzen where pc_id=@id");
-            Einstellungen.Reset();
+            // Monos Einstellungsanbieter liest die .config der Einstiegs-Assembly; im Testhost gibt es keine, er nähme die von System.dll.
+            // Hier liest er die des Programms wie beim Start mit mono streamrahmenmaker.exe, und ohne user.config wie frisch installiert.
+            object anbieter = Privat.Feld(Einstellungen.Properties["links"].Provider, "impl");
+            Privat.Rufe(anbieter, "CreateExeMap");
+            ExeConfigurationFileMap dateien = (ExeConfigurationFileMap)Privat.Feld(anbieter, "exeMapCurrent");
+            dateien.ExeConfigFilename = typeof(MainWindow).Assembly.Location + ".config";
+            File.Delete(dateien.LocalUserConfigFilename);
+            Einstellungen.Reload();
             Directory.CreateDirectory(ordner);
             File.Delete(stubLog);
             Environment.SetEnvironmentVariable("STUB_LOG", stubLog);
