@@ -1657,7 +1657,7 @@ namespace streamrahmenmaker
                     //header
                     htmlcode.Add("<tbody><tr><td colspan=\"9\"> <img src=\"streamrahmen/header.png\" alt=\"\" height=\"" + hoehe_oben + "\" width=\"" + this.BackgroundImage.Width + "\"></td></tr>");
                     htmlcode.Add("<tr><td><img src=\"streamrahmen/seite_l.png\" alt=\"\" height=\"" + 600 + "\" width=\"" + breite_vorne + "\">");
-                    htmlcode.Add("<iframe z-index=\"" + "20" + "\" height=\"" + "600" + "\" width=\"" + "800" + "\" scrolling=\"No\" frameborder=\"" + "0" + "\" src=\"http://www.flatcast.info/de/Player.aspx?sid=<?echo\"$_GET[id]\";?>\"></iframe>");
+                    htmlcode.Add("<iframe z-index=\"" + "20" + "\" height=\"" + "600" + "\" width=\"" + "800" + "\" scrolling=\"No\" frameborder=\"" + "0" + "\" src=\"http://www.flatcast.info/de/Player.aspx?sid=<?echo urlencode(\"$_GET[id]\");?>\"></iframe>");
                     htmlcode.Add("<img src=\"streamrahmen/seite_r.png\" alt=\"\" height=\"" + 600 + "\" width=\"" + (bm.Width - breite_vorne - (800)) + "\"></td></tr>");
                     htmlcode.Add("<tr><td> <img src=\"streamrahmen/footer.png\" alt=\"\" height=\"" + (bm.Height - hoehe_oben - (599)) + "\" width=\"" + bm.Width + "\"></td></tr>");
                     htmlcode.Add("</tbody></table></div>");

@@ -69,6 +69,9 @@ namespace streamrahmenmaker.Tests
                 Assert.Contains("src=\"streamrahmen/header.png\" alt=\"\" height=\"100\" width=\"1000\"", seite);
                 Assert.Contains("src=\"streamrahmen/seite_r.png\" alt=\"\" height=\"600\" width=\"100\"", seite);
                 Assert.Contains("src=\"streamrahmen/footer.png\" alt=\"\" height=\"101\" width=\"1000\"", seite);
+                var php = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("php", "-d short_open_tag=On -r \"$_GET['id']='Mein Stream'; include 'flatcast-stream.php';\"")
+                    { WorkingDirectory = cms, UseShellExecute = false, RedirectStandardOutput = true });
+                Assert.Contains("Player.aspx?sid=Mein+Stream\"></iframe>", php.StandardOutput.ReadToEnd());
             });
         }
 
