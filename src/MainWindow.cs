@@ -131,6 +131,7 @@ namespace streamrahmenmaker
                         if (image3.Width < 800 || image3.Height < 600)
                         {
                             MessageBox.Show("Der Streamrahmen kann nicht kleiner als das Flatcastfemster (800x600) sein !");
+                            image3.Dispose();
                             return;
                         }
 
@@ -144,6 +145,7 @@ namespace streamrahmenmaker
 
                         höhenzusatz = image3.Height - this.ClientSize.Height;
                         this.Height = image3.Height + höhenzusatz;
+                        image3.Dispose();
 
 
 
@@ -1548,6 +1550,7 @@ namespace streamrahmenmaker
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
                         header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/header.png");
+                        g_header.Dispose(); iglogo.Dispose(); header_bm1_über_logo.Dispose();
                     }
                     else
                         bm1.Save(pfad_cms_streamrahmen + "/header.png");
@@ -1567,6 +1570,7 @@ namespace streamrahmenmaker
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
                         header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/seite_l.png");
+                        g_header.Dispose(); iglogo.Dispose(); header_bm1_über_logo.Dispose();
                     }
                     else
                         bm1.Save(pfad_cms_streamrahmen + "/seite_l.png");
@@ -1588,6 +1592,7 @@ namespace streamrahmenmaker
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
                         header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/seite_r.png");
+                        g_header.Dispose(); iglogo.Dispose(); header_bm1_über_logo.Dispose();
                     }
                     else
                         bm1.Save(pfad_cms_streamrahmen + "/seite_r.png");
@@ -1607,6 +1612,7 @@ namespace streamrahmenmaker
                         g_header.DrawImage(bm1, new Rectangle(0, 0, bm1.Width, bm1.Height));
                         g_header.DrawImage(iglogo, new Rectangle(0, 0, 50, 50));
                         header_bm1_über_logo.Save(pfad_cms_streamrahmen + "/footer.png");
+                        g_header.Dispose(); iglogo.Dispose(); header_bm1_über_logo.Dispose();
                     }
                     else
                         bm1.Save(pfad_cms_streamrahmen + "/footer.png");
