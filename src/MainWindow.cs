@@ -1674,10 +1674,9 @@ namespace streamrahmenmaker
                         int nummer = 1;
                         foreach (Control item in this.Controls)
                         {
-                            PictureBox pb = new PictureBox();
                             if (item is PictureBox & item.Name.Contains("bild"))
                             {
-                              pb  = (PictureBox)item;
+                                PictureBox pb = (PictureBox)item;
 
 
                                 pb.BackgroundImage.Save(pfad_cms_streamrahmen + "/bild_" + nummer + ".png");
@@ -1708,18 +1707,18 @@ namespace streamrahmenmaker
                             }
                             if (tempoLangsamToolStripMenuItem.Checked)
                             {
-                                htmlcode.Add("<marquee scrollamount=1 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(((TextBox)item).Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
+                                htmlcode.Add("<marquee scrollamount=1 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(item.Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
                             }
                             else if (tempoMittelToolStripMenuItem.Checked)
                             {
-                                htmlcode.Add("<marquee scrollamount=3 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(((TextBox)item).Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
+                                htmlcode.Add("<marquee scrollamount=3 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(item.Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
                             }
                             else if (tempoSchnellToolStripMenuItem.Checked)
                             {
-                                htmlcode.Add("<marquee scrollamount=6 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(((TextBox)item).Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
+                                htmlcode.Add("<marquee scrollamount=6 scrolldelay=0 style=\"display: table-cell; vertical-align: middle; font-size:" + Convert.ToInt32(item.Font.SizeInPoints) + "pt; color:" + ColorTranslator.ToHtml(item.ForeColor) + "; width:" + item.Width + "px; height:" + item.Height + "px;\">");
                             }
 
-                            htmlcode.Add((item).Text);
+                            htmlcode.Add(item.Text);
                             htmlcode.Add("</marquee>");
 
                             if (item.Font.Italic)
@@ -1744,10 +1743,9 @@ namespace streamrahmenmaker
 
                         foreach (Control item in Controls)
                         {
-                            PictureBox pb = new PictureBox();
                             if (item is PictureBox & item.Name.Contains("button"))
                             {
-                                pb = (PictureBox)item;
+                                PictureBox pb = (PictureBox)item;
                                 url = "";
                                 urlEingabe euv = new urlEingabe();
                                 button = pb;
@@ -1761,8 +1759,7 @@ namespace streamrahmenmaker
                                 pb.BackgroundImage.Save(pfad_cms_streamrahmen + "/button_" + nummer + ".png");
 
                                 htmlcode.Add("<div style=\"position:absolute;top:" + item.Top + "px; margin-left:" + item.Left + "px; height:" + item.Height + "px; width:" + item.Width + "px;\">");
-                                string urle = url;
-                                htmlcode.Add("<a href=\"" + urle + "\"" + " target=\"_blank\">");
+                                htmlcode.Add("<a href=\"" + url + "\"" + " target=\"_blank\">");
                                 htmlcode.Add("<img style=\"vertical-align:top;\" src=\"streamrahmen/button_" + nummer + ".png\" alt=\"\" border=\"0\" height=\""+pb.Height+"\" width=\""+pb.Width+"\">");
                                 htmlcode.Add("</a>");
                                 htmlcode.Add("</div>");
