@@ -465,15 +465,15 @@ namespace streamrahmenmaker
 
 
                 saveFileDialog_bestellung.Title = "Bitte Speicherort auswählen";
-                saveFileDialog_bestellung.InitialDirectory = Environment.GetFolderPath(new System.Environment.SpecialFolder());
+                saveFileDialog_bestellung.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 saveFileDialog_bestellung.FileName = "LANTENEX Streamrahmenmaker Bestellbestätigung_Rechnung.html";
 
                 if (saveFileDialog_bestellung.ShowDialog() == DialogResult.OK & saveFileDialog_bestellung.FileName != "")
                 {
 
-                    StreamWriter writer_ausgelesen1 = new StreamWriter(saveFileDialog_bestellung.FileName, false, System.Text.Encoding.Default);
-                    writer_ausgelesen1.WriteLine(seitenquelltext);
-                    writer_ausgelesen1.Close();
+                    StreamWriter writer = new StreamWriter(saveFileDialog_bestellung.FileName, false, System.Text.Encoding.Default);
+                    writer.WriteLine(seitenquelltext);
+                    writer.Close();
                     Application.DoEvents();
                     try
                     {
@@ -483,7 +483,6 @@ namespace streamrahmenmaker
                     {
                         System.Diagnostics.Process.Start("xdg-open", "\"" + saveFileDialog_bestellung.FileName + "\"");
                     }
-                    ;
                 }
 
 
@@ -1012,8 +1011,7 @@ namespace streamrahmenmaker
 
             string nachrichteninhalt = nachricht + nachricht0 + nachricht1 + nachricht2 + nachricht3 + nachricht4 + nachricht5 + nachricht6 + nachricht7 + nachricht8;
 
-            string nachrichtentext = nachrichteninhalt;
-            MessageBox.Show(nachrichtentext, "Bestellinformation");
+            MessageBox.Show(nachrichteninhalt, "Bestellinformation");
         }
 
 
@@ -1235,7 +1233,7 @@ namespace streamrahmenmaker
             {
                 paypal = Convert.ToDecimal(preis);
 
-                paypal = (paypal + (decimal)0.35) / (decimal)0.9751 - paypal;
+                paypal = (paypal + 0.35m) / 0.9751m - paypal;
                 paypal_string = paypal.ToString("0.##");
             }
             else
@@ -1243,7 +1241,7 @@ namespace streamrahmenmaker
             {
                 paypal = Convert.ToDecimal(preis);
 
-                paypal = (paypal + (decimal)0.35) / (decimal)0.9451 - paypal;
+                paypal = (paypal + 0.35m) / 0.9451m - paypal;
                 paypal_string = paypal.ToString("0.##");
             }
             else
@@ -1251,14 +1249,14 @@ namespace streamrahmenmaker
             {
                 paypal = Convert.ToDecimal(preis);
 
-                paypal = (paypal + (decimal)0.35) / (decimal)0.9551 - paypal;
+                paypal = (paypal + 0.35m) / 0.9551m - paypal;
                 paypal_string = paypal.ToString("0.##");
             }
             else
             {
                 paypal = Convert.ToDecimal(preis);
 
-                paypal = (paypal + (decimal)0.35) / (decimal)0.9751 - paypal;
+                paypal = (paypal + 0.35m) / 0.9751m - paypal;
                 paypal_string = paypal.ToString("0.##");
             }
 
