@@ -126,26 +126,26 @@ namespace streamrahmenmaker
                     if (dateiendungOK(dateiname))
                     {
 
-                        Image image3 = new Bitmap(dateiname);
+                        Image rahmenbild = new Bitmap(dateiname);
 
-                        if (image3.Width < 800 || image3.Height < 600)
+                        if (rahmenbild.Width < 800 || rahmenbild.Height < 600)
                         {
                             MessageBox.Show("Der Streamrahmen kann nicht kleiner als das Flatcastfemster (800x600) sein !");
-                            image3.Dispose();
+                            rahmenbild.Dispose();
                             return;
                         }
 
-                        this.Width = image3.Width;
-                        this.Height = image3.Height;
-                        int breitenzusatz = image3.Width - this.ClientSize.Width;
-                        this.Width = image3.Width + breitenzusatz;
+                        this.Width = rahmenbild.Width;
+                        this.Height = rahmenbild.Height;
+                        int breitenzusatz = rahmenbild.Width - this.ClientSize.Width;
+                        this.Width = rahmenbild.Width + breitenzusatz;
 
 
 
 
-                        höhenzusatz = image3.Height - this.ClientSize.Height;
-                        this.Height = image3.Height + höhenzusatz;
-                        image3.Dispose();
+                        höhenzusatz = rahmenbild.Height - this.ClientSize.Height;
+                        this.Height = rahmenbild.Height + höhenzusatz;
+                        rahmenbild.Dispose();
 
 
 
@@ -737,8 +737,8 @@ namespace streamrahmenmaker
 
         private void laufschrift_Click(object sender, EventArgs e)
         {
-            TextBox pb = sender as TextBox;
-            pb.Focus();
+            TextBox tb = sender as TextBox;
+            tb.Focus();
         }
 
         private void laufschrift_KeyDown(object sender, KeyEventArgs e)
@@ -1745,9 +1745,9 @@ namespace streamrahmenmaker
                             {
                                 PictureBox pb = (PictureBox)item;
                                 url = "";
-                                urlEingabe euv = new urlEingabe();
+                                urlEingabe urleingabeform = new urlEingabe();
                                 button = pb;
-                                euv.Show();
+                                urleingabeform.Show();
                                 while (url == "")
                                 {
                                     Application.DoEvents();
